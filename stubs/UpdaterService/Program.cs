@@ -33,7 +33,7 @@ namespace UpdaterService
                 catch (Exception ex)
                 {
                     context.Response.StatusCode = 500;
-                    body = new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", ex.Message));
+                    body = new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", ex.Message), new XElement("detail"));
                 }
                 XDocument envelope = new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body)));
                 context.Response.ContentType = "text/xml; charset=utf-8";
