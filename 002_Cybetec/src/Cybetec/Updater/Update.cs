@@ -106,8 +106,7 @@ namespace Cybetec.Updater
             UpdaterService service = new UpdaterService();
             try
             {
-                string client = clientVersion.ToString();
-                string resultVersion = service.DostupnaVerze(client, programId, true);
+                string resultVersion = service.DostupnaVerze(clientVersion.ToString(), programId, true);
                 // On failure TryParse sets serverVersion to null, so null is returned and
                 // DownloadVersion keeps its earlier value.
                 if (Version.TryParse(resultVersion, out serverVersion))
@@ -146,8 +145,7 @@ namespace Cybetec.Updater
             UpdaterService service = new UpdaterService();
             try
             {
-                global::Updater.File[] path = service.StahnoutSoubory(DownloadProgramId, true, DownloadVersion.ToString());
-                return path;
+                return service.StahnoutSoubory(DownloadProgramId, true, DownloadVersion.ToString());
             }
             catch (Exception)
             {
